@@ -1,0 +1,103 @@
+using UnityEngine;
+using System;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Hint toggle for stage 13. The first tap opens the page and the spinner; the next tap closes
+/// both.
+/// </summary>
+public class AdWebViewHint13 : MonoBehaviour
+{
+	public string UrlHint;
+	private WebViewObject webViewObjectHint13;
+	public Texture2D btnTex;
+	public GUIStyle myStyle;
+	public GameObject obj;
+	public float timer;
+	/// <summary>
+	/// Tap count: 1 while the page is open. The next tap closes it and resets this to 0.
+	/// </summary>
+	public int flg;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		flg = 0;
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if (flg == 1) {
+			timer += Time.deltaTime;
+			// Stops the spinner after 3.5 s and restarts the count, so it repeats every 3.5 s
+			// while open.
+			if (timer > 3.5f) {
+				Handheld.StopActivityIndicator ();
+				timer = 0f;
+			}
+		}
+	}
+	
+	void OnMouseDown ()
+	{
+		flg++;
+		if (flg == 1) {
+			
+			// Needs an active object named "hint" in the scene.
+			GameObject.Find ("hint").SendMessage ("Display_Hint");
+			
+			///////////////////////////////
+			// 正式用
+			///////////////////////////////
+			UrlHint = "http://hints.example/escape/hint.php?os=Android&stage=13&aid=10026";
+			
+			
+			webViewObjectHint13 = new GameObject ("webViewObjectHint13").AddComponent<WebViewObject> ();
+
+			webViewObjectHint13.Init ((msg) => {
+				Debug.Log (string.Format ("CallFromJS[{0}]", msg));
+			});
+			webViewObjectHint13.LoadURL (UrlHint);
+			webViewObjectHint13.SetVisibility (true);
+			
+			webViewObjectHint13.SetMargins (0, (int)(Screen.height * 0.08), 0, (int)(Screen.height * 0.09));
+			
+			
+			switch (Application.platform) {
+			case RuntimePlatform.OSXEditor:
+			case RuntimePlatform.OSXPlayer:
+			case RuntimePlatform.IPhonePlayer:
+				{
+					//細かい動作用のjs呼び出し
+					webViewObjectHint13.EvaluateJS ("window.addEventListener('load', function() {" +
+						"\twindow.Unity = {" +
+						"\t\tcall:function(msg) {" +
+						"\t\t\tvar iframe = document.createElement('IFRAME');" +
+						"\t\t\tiframe.setAttribute('src', 'unity:' + msg);" +
+						"\t\t\tdocument.documentElement.appendChild(iframe);" +
+						"\t\t\tiframe.parentNode.removeChild(iframe);" +
+						"\t\t\tiframe = null;" +
+						"\t\t}" +
+						"\t}}, false);");
+					break;
+				}
+			}
+			Handheld.StartActivityIndicator ();
+			webViewObjectHint13.EvaluateJS ("window.addEventListener('load', function() {" +
+				"\twindow.addEventListener('click', function() {" +
+				"\t\tUnity.call('clicked');" +
+				"\t}, false);}, false);");
+			
+		} else {
+			Handheld.StopActivityIndicator ();
+			
+			GameObject.Find ("hint").SendMessage ("Display_Batu");
+			// Finds the view by the name it was created with, so the two names must match.
+			Destroy (GameObject.Find ("webViewObjectHint13"));
+			
+			flg = 0;
+			timer = 0f;
+		}
+	}
+}

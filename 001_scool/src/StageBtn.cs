@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class StageBtn : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+
+    void Stageselect()
+    {
+        Application.LoadLevel("StageSelect");
+    }
+
+}

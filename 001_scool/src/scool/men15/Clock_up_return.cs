@@ -1,0 +1,13 @@
+using UnityEngine;
+
+namespace scool.men15
+{
+    public class Clock_up_return : MonoBehaviour
+    {
+        void OnMouseDown()
+        {
+            // Parks the clock close-up off screen.
+            transform.position = new Vector3(-2155.456f, 230f, -4f);
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using UnityEngine;
+
+namespace scool.men19
+{
+	/// <summary>
+	/// Same dial as Btn1; correct at state 3.
+	/// </summary>
+	public class Btn6 : MonoBehaviour {
+
+		public tk2dSprite BtnSprite;
+		public int Btn_cnt;
+		public GameObject Manager;
+
+		public bool renderer_flg = false;
+
+		// Use this for initialization
+		void Start () {
+		
+			Btn_cnt = 1;
+
+		}
+	
+		// Update is called once per frame
+		void Update () {
+		
+		}
+
+
+		void MouseDown(){
+
+
+			if (renderer_flg == false) {
+				
+				renderer.enabled = true;
+				renderer_flg = true;
+				
+				
+			} else if (renderer_flg == true) {
+				
+				if (Btn_cnt <= 2) {
+					
+					Btn_cnt ++;
+					
+					BtnSprite.SetSprite ("Btn_" + Btn_cnt);
+					
+				} else if (Btn_cnt == 3) {
+					
+					Btn_cnt = 1;
+					
+					BtnSprite.SetSprite ("Btn_" + Btn_cnt);
+
+						// Sent when wrapping back to 1, but the check below then sends Not_clear6,
+						// so the final flag is false.
+						Manager.SendMessage ("Clear6");
+				}
+				
+			}
+
+			if (Btn_cnt == 3) {//Btn_cnt == 3
+
+					Manager.SendMessage ("Clear6");
+
+			} else {//Btn_cnt != 3
+
+					Manager.SendMessage ("Not_clear6");
+			}
+			
+		}
+		
+	}
+}

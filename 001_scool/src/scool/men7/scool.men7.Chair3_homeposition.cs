@@ -1,0 +1,70 @@
+using System.Xml.Serialization;
+using UnityEngine;
+
+namespace scool.men7
+{
+//Chair3_homepositionデータシートクラス
+public class Chair3_homeposition : MonoBehaviour {
+      public tk2dSprite Chair3Sprite;
+      /// <summary>
+      /// Guards against snapping and counting more than once per seat.
+      /// </summary>
+      public bool Chair3_flg = true;
+
+        public GameObject Chair1homeposition;
+        public GameObject Chair2homeposition;
+        public GameObject Chair3homeposition;
+        public GameObject Chair4homeposition;
+        public GameObject Manager;
+
+
+/// <summary>
+/// Any of the four seat tags snaps this chair into that seat's slot.
+/// </summary>
+void OnCollisionEnter(Collision Chair3) {
+ 
+		if(Chair3_flg)
+		{
+			if(Chair3.gameObject.tag == "Chair1") {
+               // Sent to this object, so the Chair3 script beside it stops dragging.
+               SendMessage("NoDrag");
+               Chair3Sprite.transform.position = new Vector3(62.07941f,321.8472f,-2);
+               // Disabling the chair collider keeps it from being picked up again.
+               Chair3Sprite.collider.enabled = false; 
+				// The matched seat collider goes off so that seat cannot be filled twice.
+				Chair1homeposition.collider.enabled = false;
+				Debug.Log (Chair3Sprite.transform.position);
+				Chair3_flg = false;
+        	}
+				if(Chair3.gameObject.tag == "Chair2") {
+               SendMessage("NoDrag");
+               Chair3Sprite.transform.position = new Vector3(224.394f,321.8472f,-2);
+				Chair3Sprite.collider.enabled = false; 
+				Chair2homeposition.collider.enabled = false;
+				Debug.Log (Chair3Sprite.transform.position);
+				Chair3_flg = false;
+        	}
+				if(Chair3.gameObject.tag == "Chair3") {
+               SendMessage("NoDrag");
+               Chair3Sprite.transform.position = new Vector3(393.0193f,321.8472f,-2);
+               Chair3Sprite.collider.enabled = false; 
+				Chair3homeposition.collider.enabled = false;
+				Debug.Log (Chair3Sprite.transform.position);
+				Chair3_flg = false;
+        	}
+				if(Chair3.gameObject.tag == "Chair4") {
+               SendMessage("NoDrag");
+               Chair3Sprite.transform.position = new Vector3(559.5309f,321.8472f,-2);
+               Chair3Sprite.collider.enabled = false; 
+				Chair4homeposition.collider.enabled = false;
+				Debug.Log (Chair3Sprite.transform.position);
+				Chair3_flg = false;
+        	}
+			
+			// Counted for any collision while the flag is true, not only seat hits.
+			this.Manager.SendMessage("Chair3_cnt");
+
+}	
+}
+}
+}

@@ -1,0 +1,69 @@
+using System.Xml.Serialization;
+using UnityEngine;
+
+namespace scool.men7
+{
+//Chair4_homepositionデータシートクラス
+public class Chair4_homeposition : MonoBehaviour {
+      public tk2dSprite Chair4Sprite;
+      /// <summary>
+      /// Guards against snapping and counting more than once per seat.
+      /// </summary>
+      public bool Chair4_flg = true;
+
+        public GameObject Chair1homeposition;
+        public GameObject Chair2homeposition;
+        public GameObject Chair3homeposition;
+        public GameObject Chair4homeposition;
+        public GameObject Manager;
+
+
+/// <summary>
+/// Any of the four seat tags snaps this chair into that seat's slot.
+/// </summary>
+void OnCollisionEnter(Collision Chair4) {
+ 
+		if(Chair4_flg)
+		{
+			if(Chair4.gameObject.tag == "Chair1") {
+               // Sent to this object, so the Chair4 script beside it stops dragging.
+               SendMessage("NoDrag");
+               Chair4Sprite.transform.position = new Vector3(62.07941f,321.8472f,-2);
+               // Disabling the chair collider keeps it from being picked up again.
+               Chair4Sprite.collider.enabled = false; 
+				// The matched seat collider goes off so that seat cannot be filled twice.
+				Chair1homeposition.collider.enabled = false;
+				Debug.Log (Chair4Sprite.transform.position);
+				Chair4_flg = false;
+        	}
+				if(Chair4.gameObject.tag == "Chair2") {
+               SendMessage("NoDrag");
+               Chair4Sprite.transform.position = new Vector3(224.394f,321.8472f,-2);
+				Chair4Sprite.collider.enabled = false; 
+				Chair2homeposition.collider.enabled = false;
+				Debug.Log (Chair4Sprite.transform.position);
+				Chair4_flg = false;
+        	}
+				if(Chair4.gameObject.tag == "Chair3") {
+               SendMessage("NoDrag");
+               Chair4Sprite.transform.position = new Vector3(393.0193f,321.8472f,-2);
+               Chair4Sprite.collider.enabled = false; 
+				Chair3homeposition.collider.enabled = false;
+				Debug.Log (Chair4Sprite.transform.position);
+				Chair4_flg = false;
+        	}
+				if(Chair4.gameObject.tag == "Chair4") {
+               SendMessage("NoDrag");
+               Chair4Sprite.transform.position = new Vector3(559.5309f,321.8472f,-2);
+               Chair4Sprite.collider.enabled = false; 
+				Chair4homeposition.collider.enabled = false;
+				Debug.Log (Chair4Sprite.transform.position);
+				Chair4_flg = false;
+        	}
+			
+			// Counted for any collision while the flag is true, not only seat hits.
+			this.Manager.SendMessage("Chair4_cnt");
+}	
+}
+}
+}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class test : MonoBehaviour
+{
+	public void  Start()
+	{
+		var webCamDevices = WebCamTexture.devices;
+		
+		if (webCamDevices.Length > 0)
+		{
+			// Requests 320x240 at 12 fps; the device may choose a different actual resolution and
+			// rate.
+			var webCamTexture = new WebCamTexture(320, 240, 12);
+			webCamTexture.Play();
+		}
+		else
+		{
+			Debug.LogError("Webカメラが検出できませんでした。");
+		}
+	}
+	
+	public void  Main()
+	{
+	}
+
+
+}
