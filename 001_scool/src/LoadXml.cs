@@ -35,9 +35,9 @@ public class LoadXml : MonoBehaviour{
     void LoadingXml()
     {
         PlayerPrefs.SetString("version","105");
-        XMLFilePath = XMLFilePath + "?version="+PlayerPrefs.GetString("version");
-        ADXMLFilePath = ADXMLFilePath + "?version="+PlayerPrefs.GetString("version");
-        Debug.Log("LoadXml:"+XMLFilePath);
+        string xmlUrl = XMLFilePath + "?version="+PlayerPrefs.GetString("version");
+        string adXmlUrl = ADXMLFilePath + "?version="+PlayerPrefs.GetString("version");
+        Debug.Log("LoadXml:"+xmlUrl);
         Debug.Log("LoadXml:before_15min="+System.DateTime.Now.AddMinutes(updateRag).ToString());
         Debug.Log("LoadXml:prefsdate="+(System.DateTime.Parse(PlayerPrefs.GetString("getSettingXmlTime","01/01/2000 00:00:00"))));
         Debug.Log("compeaaaaaaaaaa="+(System.DateTime.Compare(System.DateTime.Now.AddMinutes(updateRag),(System.DateTime.Parse(PlayerPrefs.GetString("getSettingXmlTime","01/01/2000 00:00:00"))))));
@@ -54,7 +54,7 @@ public class LoadXml : MonoBehaviour{
         doc = new XmlDocument();
         XmlReaderSettings readerSettings = new XmlReaderSettings();
         readerSettings.ProhibitDtd = true;
-        using (XmlReader reader = XmlReader.Create(XMLFilePath, readerSettings))
+        using (XmlReader reader = XmlReader.Create(xmlUrl, readerSettings))
         {
             doc.Load(reader);
         }
@@ -80,7 +80,7 @@ public class LoadXml : MonoBehaviour{
         if(int.TryParse(nodeListtext[0].InnerText,out bigNendRate)){PlayerPrefs.SetInt("bigNendRate",bigNendRate);}
 
         doc = new XmlDocument();
-        using (XmlReader reader = XmlReader.Create(ADXMLFilePath, readerSettings))
+        using (XmlReader reader = XmlReader.Create(adXmlUrl, readerSettings))
         {
             doc.Load(reader);
         }
