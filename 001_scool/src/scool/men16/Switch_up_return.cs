@@ -30,12 +30,13 @@ public class Switch_up_return : MonoBehaviour {
 		
 		
 		/// <summary>
-		/// Called after a wrong colour press. It only moves the view back and does not restore the
-		/// cover collider.
+		/// Called after a wrong colour press. It moves the view back and restores the cover
+		/// collider, as a click does.
 		/// </summary>
 		void Switch_return()
 		{
 			transform.position=new Vector3(-1625.648f,230f,-5f);
+			Switch_upSpriteCollider.collider.enabled=true;
 		}
 	}
 }
