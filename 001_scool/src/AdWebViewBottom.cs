@@ -50,6 +50,9 @@ public class AdWebViewBottom : MonoBehaviour
         cpcview.SetVisibility(true);
     }
 
+    // MoreBtn sends Disp to AdsImobile (this banner) when the menu hint closes.
+    void Disp() { VisibilityOn(); }
+
     //ヘッダー下部口座表示　オフ-------------
     void VisibilityOff()
     {

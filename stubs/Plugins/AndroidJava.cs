@@ -14,7 +14,13 @@ namespace UnityEngine
 
         public AndroidJavaObject(string className, params object[] args) { this.className = className; this.args = args; }
 
-        static string Describe(object a) { var o = a as AndroidJavaObject; return o != null ? o.className : Convert.ToString(a); }
+        /// <summary>An object shows as its class, with the arguments it was made with (an Intent's action).</summary>
+        static string Describe(object a)
+        {
+            var o = a as AndroidJavaObject;
+            if (o == null) return Convert.ToString(a);
+            return o.args.Length == 0 ? o.className : o.className + "(" + string.Join(", ", o.args.Select(Describe).ToArray()) + ")";
+        }
         void Record(string method, object[] a) { calls.Add(className + "." + method + "(" + string.Join(", ", a.Select(Describe).ToArray()) + ")"); }
 
         public T GetStatic<T>(string field) { Record(field, new object[0]); return (T)(object)new AndroidJavaObject(className + "." + field); }

@@ -37,6 +37,7 @@ namespace UnityEngine
         /// <summary>Empties the world, the saved prefs and what the device recorded: a fresh install.</summary>
         public static void Reset()
         {
+            foreach (var o in objects.ToList()) DestroyNow(o); // kept references (GoKit's runner, Camera.main) see them gone
             objects.Clear(); destroyQueue.Clear(); toStart.Clear(); toAwake.Clear(); coroutines.Clear(); contacts.Clear();
             AndroidJavaObject.calls.Clear(); InstallCheckPlugin.installed.Clear(); NativeAlertObject.shown.Clear();
             log.Clear(); PlayerPrefs.DeleteAll(); Application.openedURLs.Clear();

@@ -220,6 +220,8 @@ namespace UnityEngine
     {
         /// <summary>Cameras of the device: set by the host.</summary>
         public static WebCamDevice[] devices = new WebCamDevice[0];
+        /// <summary>Every texture that started playing, for the host to read.</summary>
+        public static readonly List<WebCamTexture> played = new List<WebCamTexture>();
         public int requestedFPS;
         public bool isPlaying { get; private set; }
         public WebCamTexture(int requestedWidth, int requestedHeight, int requestedFPS)
@@ -230,6 +232,7 @@ namespace UnityEngine
         {
             if (devices.Length == 0) throw new InvalidOperationException("no camera on this device");
             isPlaying = true;
+            played.Add(this);
         }
     }
 
