@@ -55,8 +55,7 @@ public class StageManager : MonoBehaviour
         {
             StageNo++;
             Application.LoadLevel(NextStageNo + "men");
-            // Only this component is destroyed, not its GameObject.
-            Destroy(this);
+            Destroy(gameObject);
         }
 
 
@@ -65,7 +64,7 @@ public class StageManager : MonoBehaviour
     void GoNextStage()
     {
          Application.LoadLevel(NextStageNo + "men");
-         Destroy(this);
+         Destroy(gameObject);
     }
 
 
