@@ -37,6 +37,8 @@ namespace UnityEngine
         /// <summary>Empties the world, the saved prefs and what the device recorded: a fresh install.</summary>
         public static void Reset()
         {
+            // Kept objects go too (GoKit's runner, the camera): the next scene makes them anew.
+            foreach (var go in objects.ToList()) DestroyNow(go);
             objects.Clear(); destroyQueue.Clear(); toStart.Clear(); toAwake.Clear(); coroutines.Clear(); contacts.Clear();
             AndroidJavaObject.calls.Clear(); InstallCheckPlugin.installed.Clear(); NativeAlertObject.shown.Clear();
             log.Clear(); PlayerPrefs.DeleteAll(); Application.openedURLs.Clear();
