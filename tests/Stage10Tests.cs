@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Scene building for stages 10 to 13.</summary>
-static class Room
+static class MidRoom
 {
     /// <summary>An object with its script, a collider, an audio source and more components.</summary>
     public static T Add<T>(string name, float x, float y, params Type[] more) where T : Component
@@ -52,29 +52,29 @@ public class Stage10Tests
         Engine.Scene("10men", () =>
         {
             chain = new ClearChain(10);
-            m = Room.Add<scool.men10.BtnManager>("BtnManager", 0, 0);
-            for (int i = 0; i < 5; i++) b[i] = Room.Sprite("Btn" + (i + 1), 100 + 100 * i, 200, true).gameObject;
+            m = MidRoom.Add<scool.men10.BtnManager>("BtnManager", 0, 0);
+            for (int i = 0; i < 5; i++) b[i] = MidRoom.Sprite("Btn" + (i + 1), 100 + 100 * i, 200, true).gameObject;
             m.Btn1 = b[0]; m.Btn2 = b[1]; m.Btn3 = b[2]; m.Btn4 = b[3]; m.HousouBtn = b[4];
-            m.Mike = Room.Add<scool.men10.Mike>("Mike", 300, 600).gameObject;
+            m.Mike = MidRoom.Add<scool.men10.Mike>("Mike", 300, 600).gameObject;
             m.Door = chain.door;
             m.BUBU = new AudioClip(); m.SEIKAI = new AudioClip(); m.KEYOPENBGM = new AudioClip();
         });
         Engine.Frame();
-        Func<int, bool> press = i => Room.Press(b[i - 1], m.gameObject, i == 5 ? "BtnChack" : "BtnDown" + i);
+        Func<int, bool> press = i => MidRoom.Press(b[i - 1], m.gameObject, i == 5 ? "BtnChack" : "BtnDown" + i);
 
         foreach (var i in new[] { 4, 3, 2, 1, 5 }) Assert.True(press(i));
-        Assert.Same(m.BUBU, Room.Last(m.gameObject));
+        Assert.Same(m.BUBU, MidRoom.Last(m.gameObject));
         Engine.Seconds(3);
         Assert.False(chain.Opens());
 
         foreach (var i in new[] { 4, 3, 1, 2, 5 }) press(i);
-        Assert.Same(m.SEIKAI, Room.Last(m.gameObject));
+        Assert.Same(m.SEIKAI, MidRoom.Last(m.gameObject));
         Assert.False(press(1));
-        Assert.False(Room.Tap(m.Mike.transform));
+        Assert.False(MidRoom.Tap(m.Mike.transform));
         Engine.Seconds(2.4f);
         Assert.False(chain.door.GetComponent<Door>().ClearFLG);
         Engine.Seconds(0.1f);
-        Assert.Same(m.KEYOPENBGM, Room.Last(m.gameObject));
+        Assert.Same(m.KEYOPENBGM, MidRoom.Last(m.gameObject));
         Assert.True(chain.Opens());
         Assert.Empty(Engine.errors);
     }

@@ -18,23 +18,23 @@ public class Stage12Tests
             chain = new ClearChain(12, typeof(Door12));
             door = chain.door.GetComponent<Door12>();
             door.DoorBatu = new AudioClip();
-            m = Room.Add<scool.men12.Manager>("Manager", 0, 0);
+            m = MidRoom.Add<scool.men12.Manager>("Manager", 0, 0);
             m.Door = chain.door;
             m.Anime_flg = true;
-            m.Wall = Room.Sprite("Wall", 700, 480).gameObject;
-            m.Wall1 = Room.Sprite("Wall1", -1000, 587).gameObject;
-            m.Bg = Room.Sprite("Bg", 320, 480, true).gameObject;
+            m.Wall = MidRoom.Sprite("Wall", 700, 480).gameObject;
+            m.Wall1 = MidRoom.Sprite("Wall1", -1000, 587).gameObject;
+            m.Bg = MidRoom.Sprite("Bg", 320, 480, true).gameObject;
             m.Bg.collider.enabled = false;
-            m.Return_boardSprite = Room.Sprite("Return_board", 1000, 557);
-            bag = Room.Add<scool.men12.Fukuro_01>("Fukuro_01", 320, 456);
+            m.Return_boardSprite = MidRoom.Sprite("Return_board", 1000, 557);
+            bag = MidRoom.Add<scool.men12.Fukuro_01>("Fukuro_01", 320, 456);
             bag.Manager = m.gameObject;
-            btn = Room.Add<scool.men12.Btn>("Btn", 579, 557, typeof(tk2dSprite));
+            btn = MidRoom.Add<scool.men12.Btn>("Btn", 579, 557, typeof(tk2dSprite));
             btn.collider.enabled = false;
             btn.Manager = m.gameObject;
             m.BtnSprite = btn.BtnSprite = btn.GetComponent<tk2dSprite>();
             for (int i = 0; i < 6; i++)
             {
-                var sp = Room.Sprite("Ransel" + i, 100 + 80 * i, 300, true);
+                var sp = MidRoom.Sprite("Ransel" + i, 100 + 80 * i, 300, true);
                 if (i % 2 == 0) { var r = sp.gameObject.AddComponent<scool.men13.Ransel_man>(); r.Ransel_flg = true; r.Manager = m.gameObject; r.RanselSprite = sp; }
                 else { var r = sp.gameObject.AddComponent<scool.men13.Ransel_woman>(); r.Ransel_flg = true; r.Manager = m.gameObject; r.RanselSprite = sp; }
                 packs[i] = sp.gameObject;
@@ -44,13 +44,13 @@ public class Stage12Tests
 
         // Locked, Door12 buzzes; the button takes no taps yet.
         Assert.False(chain.Opens());
-        Assert.Same(door.DoorBatu, Room.Last(chain.door));
+        Assert.Same(door.DoorBatu, MidRoom.Last(chain.door));
         Assert.False(Engine.Tap(btn.gameObject, "MouseDown"));
 
         // The bag drops and bounces (0.3 s), then the wall slides in over 5 s.
-        Assert.True(Room.Tap(bag));
+        Assert.True(MidRoom.Tap(bag));
         Engine.Seconds(0.35f);
-        Assert.False(Room.Tap(bag));
+        Assert.False(MidRoom.Tap(bag));
         Assert.True(m.audio.loop && m.audio.isPlaying);
         Engine.Seconds(5);
         Assert.Equal(0, m.Wall.transform.position.x);

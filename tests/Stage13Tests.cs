@@ -20,27 +20,27 @@ public class Stage13Tests
         Engine.Scene("13men", () =>
         {
             chain = new ClearChain(13);
-            m = Room.Add<scool.men13.Manager>("Manager", 0, 0);
-            m.Memo_upSprite = Room.Sprite("Memo_up", -550, 230, true);
+            m = MidRoom.Add<scool.men13.Manager>("Manager", 0, 0);
+            m.Memo_upSprite = MidRoom.Sprite("Memo_up", -550, 230, true);
             m.Memo_upSprite.collider.enabled = false;
-            m.Memo_left_upSprite = Room.Sprite("Memo_left_up");
-            m.Memo_right_upSprite = Room.Sprite("Memo_right_up");
-            left = Room.Add<scool.men13.Memo_left_s>("Memo_left_s", 100, 400, typeof(tk2dSprite));
-            right = Room.Add<scool.men13.Memo_right_s>("Memo_right_s", 466, 200, typeof(tk2dSprite), typeof(Renderer));
+            m.Memo_left_upSprite = MidRoom.Sprite("Memo_left_up");
+            m.Memo_right_upSprite = MidRoom.Sprite("Memo_right_up");
+            left = MidRoom.Add<scool.men13.Memo_left_s>("Memo_left_s", 100, 400, typeof(tk2dSprite));
+            right = MidRoom.Add<scool.men13.Memo_right_s>("Memo_right_s", 466, 200, typeof(tk2dSprite), typeof(Renderer));
             right.collider.enabled = right.renderer.enabled = false;
-            chair = Room.Add<scool.men13.Chair>("Chair3", 466, 269, typeof(tk2dSprite));
+            chair = MidRoom.Add<scool.men13.Chair>("Chair3", 466, 269, typeof(tk2dSprite));
             chair.Chair3Sprite = chair.GetComponent<tk2dSprite>();
             chair.Memo_right_sSprite = right.GetComponent<tk2dSprite>();
             left.Manager = right.Manager = m.gameObject;
-            left.ItemFocus = right.ItemFocus = Room.Sprite("ItemFocus").gameObject;
+            left.ItemFocus = right.ItemFocus = MidRoom.Sprite("ItemFocus").gameObject;
             right.Chair3 = chair.gameObject;
-            boxS = Room.Add<scool.men13.Box_up>("Box_s", 320, 150, typeof(tk2dSprite));
+            boxS = MidRoom.Add<scool.men13.Box_up>("Box_s", 320, 150, typeof(tk2dSprite));
             boxS.collider.enabled = false;
             m.Box_sSprite = boxS.GetComponent<tk2dSprite>();
             boxS.Memo_left_s = left.GetComponent<tk2dSprite>();
             boxS.Memo_right_s = right.GetComponent<tk2dSprite>();
             // The box close-up (open at 320,230,-20) holds the slots and shapes.
-            box = Room.Add<scool.men13.Return_box_up>("Box_up", -550, 230, typeof(tk2dSprite));
+            box = MidRoom.Add<scool.men13.Return_box_up>("Box_up", -550, 230, typeof(tk2dSprite));
             box.collider.enabled = false;
             box.transform.position = new Vector3(-550, 230, 10);
             boxS.Box_upSprite = box.GetComponent<tk2dSprite>();
@@ -64,19 +64,19 @@ public class Stage13Tests
         Engine.Frame();
 
         // Both notes: the left one lies about, the right one under the chair.
-        Assert.False(Room.Tap(boxS));
-        Room.Tap(left);
-        Assert.False(Room.Tap(right));
-        Room.Tap(chair);
-        Room.Tap(right);
+        Assert.False(MidRoom.Tap(boxS));
+        MidRoom.Tap(left);
+        Assert.False(MidRoom.Tap(right));
+        MidRoom.Tap(chair);
+        MidRoom.Tap(right);
         Assert.Equal(new Vector3(274, 115, -11), right.transform.position);
-        Room.Tap(left);
-        Room.Tap(right);
+        MidRoom.Tap(left);
+        MidRoom.Tap(right);
         Assert.Equal(new Vector3(320, 230, -20), m.Memo_upSprite.transform.position);
         Engine.Seconds(1);
 
         // The box opens; each shape dragged onto its slot snaps there.
-        Assert.True(Room.Tap(boxS));
+        Assert.True(MidRoom.Tap(boxS));
         for (int i = 0; i < 3; i++)
         {
             Assert.True(Engine.Drag(shapes[i], slots[i].transform.position, 20));
