@@ -37,6 +37,8 @@ namespace UnityEngine
         /// <summary>Empties the world, the saved prefs and what the device recorded: a fresh install.</summary>
         public static void Reset()
         {
+            // Kept objects go too (GoKit's runner, the camera): the next scene makes them anew.
+            foreach (var go in objects.ToList()) DestroyNow(go);
             objects.Clear(); destroyQueue.Clear(); toStart.Clear(); toAwake.Clear(); coroutines.Clear(); contacts.Clear();
             AndroidJavaObject.calls.Clear(); InstallCheckPlugin.installed.Clear(); NativeAlertObject.shown.Clear();
             log.Clear(); PlayerPrefs.DeleteAll(); Application.openedURLs.Clear();
@@ -275,6 +277,16 @@ namespace UnityEngine
             Callback(go, "OnMouseUp", null);
             Callback(go, "OnMouseUpAsButton", null);
             return true;
+        }
+
+        /// <summary>A tap at a screen point, as the camera's ray takes it: it reaches the nearest enabled collider whose
+        /// bounds hold the point (what lies in front covers what lies behind). The object tapped, or null.</summary>
+        public static GameObject TapAt(Vector3 point, string message = null)
+        {
+            var at = Camera.main.ScreenToWorldPoint(point);
+            var hit = objects.Where(Tappable).Where(o => o.collider.bounds.Contains(at)).OrderBy(o => o.collider.bounds.center.z).FirstOrDefault();
+            if (hit != null) Tap(hit, message);
+            return hit;
         }
 
         /// <summary>Presses the mouse on the object, moves it to the screen point over the given frames (OnMouseDrag each
