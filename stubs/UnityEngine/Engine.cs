@@ -279,6 +279,16 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>A tap at a screen point, as the camera's ray takes it: it reaches the nearest enabled collider whose
+        /// bounds hold the point (what lies in front covers what lies behind). The object tapped, or null.</summary>
+        public static GameObject TapAt(Vector3 point, string message = null)
+        {
+            var at = Camera.main.ScreenToWorldPoint(point);
+            var hit = objects.Where(Tappable).Where(o => o.collider.bounds.Contains(at)).OrderBy(o => o.collider.bounds.center.z).FirstOrDefault();
+            if (hit != null) Tap(hit, message);
+            return hit;
+        }
+
         /// <summary>Presses the mouse on the object, moves it to the screen point over the given frames (OnMouseDrag each
         /// frame), and releases it.</summary>
         public static bool Drag(GameObject go, Vector3 to, int frames = 10)
