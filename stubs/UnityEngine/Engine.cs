@@ -37,6 +37,8 @@ namespace UnityEngine
         /// <summary>Empties the world, the saved prefs and what the device recorded: a fresh install.</summary>
         public static void Reset()
         {
+            // The old world's objects die with it, so statics that hold one (GoKit's runner, Camera.main) make anew.
+            foreach (var go in objects.ToList()) DestroyNow(go);
             objects.Clear(); destroyQueue.Clear(); toStart.Clear(); toAwake.Clear(); coroutines.Clear(); contacts.Clear();
             AndroidJavaObject.calls.Clear(); InstallCheckPlugin.installed.Clear(); NativeAlertObject.shown.Clear();
             log.Clear(); PlayerPrefs.DeleteAll(); Application.openedURLs.Clear();
@@ -294,6 +296,24 @@ namespace UnityEngine
             pressed = null;
             Callback(go, "OnMouseUp", null);
             return true;
+        }
+
+        /// <summary>Presses the mouse (a finger) on the object and holds it there, OnMouseDrag each frame, until Release.</summary>
+        public static bool Press(GameObject go)
+        {
+            if (!Tappable(go)) return false;
+            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            pressed = go;
+            Callback(go, "OnMouseDown", null);
+            return true;
+        }
+
+        /// <summary>Lifts the press that Press began: OnMouseUp on its object.</summary>
+        public static void Release()
+        {
+            var go = pressed;
+            pressed = null;
+            if (go != null) Callback(go, "OnMouseUp", null);
         }
 
         /// <summary>Sets the fingers on the screen (position, phase, deltaPosition) until the next call.</summary>

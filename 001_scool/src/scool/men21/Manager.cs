@@ -500,6 +500,31 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 	{
 		Simon_flg = false;
 	}
+
+	void Red_flg_on()
+	{
+		Simon_red_flg = true;
+	}
+
+	void Red_flg_off()
+	{
+		Simon_red_flg = false;
+	}
+
+	void Blue_flg_on()
+	{
+		Simon_blue_flg = true;
+	}
+
+	void Blue_flg_off()
+	{
+		Simon_blue_flg = false;
+	}
+
+	void Green_flg_off()
+	{
+		Simon_green_flg = false;
+	}
 	
 	/// <summary>
 	/// Clip rect y rises from 0 to about sec over sec seconds; 1.1f runs a little past 1.
