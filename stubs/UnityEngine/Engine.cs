@@ -308,6 +308,24 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>Presses the mouse (a finger) on the object and holds it there, OnMouseDrag each frame, until Release.</summary>
+        public static bool Press(GameObject go)
+        {
+            if (!Tappable(go)) return false;
+            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            pressed = go;
+            Callback(go, "OnMouseDown", null);
+            return true;
+        }
+
+        /// <summary>Lifts the press that Press began: OnMouseUp on its object.</summary>
+        public static void Release()
+        {
+            var go = pressed;
+            pressed = null;
+            if (go != null) Callback(go, "OnMouseUp", null);
+        }
+
         /// <summary>Sets the fingers on the screen (position, phase, deltaPosition) until the next call.</summary>
         public static void SetTouches(params Touch[] touches) { Input.touches = touches; }
 
