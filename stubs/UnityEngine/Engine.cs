@@ -37,6 +37,8 @@ namespace UnityEngine
         /// <summary>Empties the world, the saved prefs and what the device recorded: a fresh install.</summary>
         public static void Reset()
         {
+            // Destroyed, not only dropped, so kept singletons (GoKit's runner, the camera) are made anew.
+            foreach (var go in objects.ToList()) DestroyNow(go);
             objects.Clear(); destroyQueue.Clear(); toStart.Clear(); toAwake.Clear(); coroutines.Clear(); contacts.Clear();
             AndroidJavaObject.calls.Clear(); InstallCheckPlugin.installed.Clear(); NativeAlertObject.shown.Clear();
             log.Clear(); PlayerPrefs.DeleteAll(); Application.openedURLs.Clear();
@@ -274,6 +276,16 @@ namespace UnityEngine
             Callback(go, "OnMouseDown", null);
             Callback(go, "OnMouseUp", null);
             Callback(go, "OnMouseUpAsButton", null);
+            return true;
+        }
+
+        /// <summary>A tap on a scene button whose message goes to another object (the button's target): refused
+        /// (false) unless the button's collider is enabled.</summary>
+        public static bool Tap(GameObject go, string message, GameObject target)
+        {
+            if (!Tappable(go)) return false;
+            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            target.SendMessage(message);
             return true;
         }
 

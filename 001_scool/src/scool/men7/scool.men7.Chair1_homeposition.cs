@@ -19,7 +19,7 @@ public class Chair1_homeposition : MonoBehaviour {
 
 
 /// <summary>
-/// Only Chair1 through Chair4 tags snap; other colliders still reach the counting call below.
+/// Only Chair1 through Chair4 tags snap and count; other colliders are ignored.
 /// </summary>
 void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
  
@@ -61,9 +61,8 @@ void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
 				Chair1_flg = false;
         	}
 			
-			// Sits outside the tag checks, so any collision while the flag is true adds to the
-			// count.
-			this.Manager.SendMessage("Chair1_cnt");//管理テ－タシートのフラグを送信する
+			// Counted only once a seat tag has matched (the flag then went false), not for other hits.
+			if(!Chair1_flg) this.Manager.SendMessage("Chair1_cnt");//管理テ－タシートのフラグを送信する
 
 }	
 }

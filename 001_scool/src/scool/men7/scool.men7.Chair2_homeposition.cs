@@ -61,8 +61,8 @@ void OnCollisionEnter(Collision Chair2) {
 				Chair2_flg = false;
         	}
 			
-			// Counted for any collision while the flag is true, not only seat hits.
-			this.Manager.SendMessage("Chair2_cnt");
+			// Counted only once a seat tag has matched (the flag then went false), not for other hits.
+			if(!Chair2_flg) this.Manager.SendMessage("Chair2_cnt");
 
 }	
 }

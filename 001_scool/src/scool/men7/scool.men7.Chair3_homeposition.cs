@@ -61,8 +61,8 @@ void OnCollisionEnter(Collision Chair3) {
 				Chair3_flg = false;
         	}
 			
-			// Counted for any collision while the flag is true, not only seat hits.
-			this.Manager.SendMessage("Chair3_cnt");
+			// Counted only once a seat tag has matched (the flag then went false), not for other hits.
+			if(!Chair3_flg) this.Manager.SendMessage("Chair3_cnt");
 
 }	
 }
