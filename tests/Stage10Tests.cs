@@ -21,14 +21,6 @@ static class MidRoom
         return go.GetComponent<tk2dSprite>();
     }
 
-    /// <summary>A scene button: its collider takes the tap, then it sends its message to the target.</summary>
-    public static bool Press(GameObject button, GameObject target, string message)
-    {
-        if (!Engine.Tap(button)) return false;
-        target.SendMessage(message);
-        return true;
-    }
-
     /// <summary>Taps the object n times; false when a tap is refused.</summary>
     public static bool Tap(Component c, int n = 1)
     {
@@ -60,7 +52,7 @@ public class Stage10Tests
             m.BUBU = new AudioClip(); m.SEIKAI = new AudioClip(); m.KEYOPENBGM = new AudioClip();
         });
         Engine.Frame();
-        Func<int, bool> press = i => MidRoom.Press(b[i - 1], m.gameObject, i == 5 ? "BtnChack" : "BtnDown" + i);
+        Func<int, bool> press = i => Engine.Tap(b[i - 1], i == 5 ? "BtnChack" : "BtnDown" + i, m.gameObject);
 
         foreach (var i in new[] { 4, 3, 2, 1, 5 }) Assert.True(press(i));
         Assert.Same(m.BUBU, MidRoom.Last(m.gameObject));

@@ -22,10 +22,7 @@ static class LateStages
     // A tap on a scene button that sends its message to target; refused while the button's collider is off.
     public static bool Hit(UnityEngine.Object button, GameObject target, string message)
     {
-        var go = button as GameObject ?? ((Component)button).gameObject;
-        if (!go.activeInHierarchy || !go.collider.enabled) return false;
-        target.SendMessage(message);
-        return true;
+        return Engine.Tap(button as GameObject ?? ((Component)button).gameObject, message, target);
     }
 
     // A fresh install, the level's scene built and one frame run.

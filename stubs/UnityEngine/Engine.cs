@@ -267,12 +267,12 @@ namespace UnityEngine
         }
 
         /// <summary>A tap on the object: refused (false) unless its collider is enabled; else OnMouseDown and OnMouseUp,
-        /// or, for a scene button, the message the button sends.</summary>
-        public static bool Tap(GameObject go, string message = null)
+        /// or, for a scene button, the message the button sends to its target (the button itself unless given).</summary>
+        public static bool Tap(GameObject go, string message = null, GameObject target = null)
         {
             if (!Tappable(go)) return false;
             Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
-            if (message != null) { go.SendMessage(message); return true; }
+            if (message != null) { (target ?? go).SendMessage(message); return true; }
             Callback(go, "OnMouseDown", null);
             Callback(go, "OnMouseUp", null);
             Callback(go, "OnMouseUpAsButton", null);
