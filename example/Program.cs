@@ -33,7 +33,9 @@ public static class Program
         foreach (var name in new[] { "CpcViewObject", "webViewObjectHeader_baner", "webViewObjectMiddle", "webViewObjectAdView" })
         {
             var go = GameObject.Find(name);
-            Console.WriteLine("-- {0}: {1}", name, go == null ? "not created" : "created");
+            var web = go == null ? null : go.GetComponent<WebViewObject>();
+            bool shown = web != null ? web.visible : go != null && go.GetComponent<CpcViewObject>().visible;
+            Console.WriteLine("-- {0}: {1}", name, go == null ? "not created" : shown ? "shown" : "hidden");
         }
         try
         {
