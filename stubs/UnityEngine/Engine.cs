@@ -266,12 +266,19 @@ namespace UnityEngine
             return go.activeInHierarchy && c != null && c.enabled;
         }
 
+        /// <summary>The mouse (a finger) over the object, where the camera shows it.</summary>
+        static void PointAt(GameObject go)
+        {
+            var p = Camera.main.WorldToScreenPoint(go.transform.position);
+            Input.mousePosition = new Vector3(p.x, p.y, 0);
+        }
+
         /// <summary>A tap on the object: refused (false) unless its collider is enabled; else OnMouseDown and OnMouseUp,
         /// or, for a scene button, the message the button sends to its target (the button itself unless given).</summary>
         public static bool Tap(GameObject go, string message = null, GameObject target = null)
         {
             if (!Tappable(go)) return false;
-            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            PointAt(go);
             if (message != null) { (target ?? go).SendMessage(message); return true; }
             Callback(go, "OnMouseDown", null);
             Callback(go, "OnMouseUp", null);
@@ -293,18 +300,14 @@ namespace UnityEngine
         /// frame), and releases it.</summary>
         public static bool Drag(GameObject go, Vector3 to, int frames = 10)
         {
-            if (!Tappable(go)) return false;
-            var from = Camera.main.WorldToScreenPoint(go.transform.position);
-            Input.mousePosition = new Vector3(from.x, from.y, 0);
-            pressed = go;
-            Callback(go, "OnMouseDown", null);
+            if (!Press(go)) return false;
+            var from = Input.mousePosition;
             for (int i = 1; i <= frames; i++)
             {
-                Input.mousePosition = Vector3.Lerp(new Vector3(from.x, from.y, 0), new Vector3(to.x, to.y, 0), (float)i / frames);
+                Input.mousePosition = Vector3.Lerp(from, new Vector3(to.x, to.y, 0), (float)i / frames);
                 Frame();
             }
-            pressed = null;
-            Callback(go, "OnMouseUp", null);
+            Release();
             return true;
         }
 
@@ -312,7 +315,7 @@ namespace UnityEngine
         public static bool Press(GameObject go)
         {
             if (!Tappable(go)) return false;
-            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            PointAt(go);
             pressed = go;
             Callback(go, "OnMouseDown", null);
             return true;
