@@ -141,14 +141,6 @@ namespace UnityEngine
             return co;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner) { foreach (var co in coroutines.Where(c => c.owner == owner)) co.finished = true; }
-
-        internal static IEnumerator Later(MonoBehaviour mb, string name, float seconds)
-        {
-            yield return new WaitForSeconds(seconds);
-            Invoke(mb, name, null, false);
-        }
-
         static void Step(Coroutine co)
         {
             try
@@ -282,7 +274,6 @@ namespace UnityEngine
             if (message != null) { (target ?? go).SendMessage(message); return true; }
             Callback(go, "OnMouseDown", null);
             Callback(go, "OnMouseUp", null);
-            Callback(go, "OnMouseUpAsButton", null);
             return true;
         }
 

@@ -13,7 +13,6 @@ namespace UnityEngine
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
         public static void Destroy(Object obj) { if (!ReferenceEquals(obj, null)) Engine.destroyQueue.Add(obj); }
-        public static void Destroy(Object obj, float t) { Destroy(obj); }
         public static void DontDestroyOnLoad(Object obj)
         {
             var c = obj as Component;
@@ -40,9 +39,7 @@ namespace UnityEngine
         internal bool keptOnLoad;
         bool activeSelf_ = true;
         public string tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -115,10 +112,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string methodName) { return (Coroutine)Engine.Invoke(this, methodName, null, false); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-        public void Invoke(string methodName, float time) { StartCoroutine(Engine.Later(this, methodName, time)); }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class Transform : Component
@@ -139,13 +132,7 @@ namespace UnityEngine
             get { return parent_ == null ? localPosition_ : parent_.position + localPosition_; }
             set { localPosition_ = parent_ == null ? value : value - parent_.position; }
         }
-        public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
-        public void Rotate(float x, float y, float z) { eulerAngles = eulerAngles + new Vector3(x, y, z); }
-        public void Rotate(Vector3 e) { Rotate(e.x, e.y, e.z); }
-        public void Translate(float x, float y, float z) { localPosition_ += new Vector3(x, y, z); }
-        public void Translate(Vector3 v) { localPosition_ += v; }
     }
 
     public class Collider : Component
@@ -188,13 +175,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1;
         public bool loop;
         public bool isPlaying { get; private set; }
         /// <summary>Every clip played, in order, for the host to read.</summary>
         public readonly List<AudioClip> played = new List<AudioClip>();
         public void Play() { isPlaying = true; played.Add(clip); }
-        public void PlayOneShot(AudioClip c) { played.Add(c); }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
     }

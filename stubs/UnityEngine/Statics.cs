@@ -21,8 +21,6 @@ namespace UnityEngine
         public static int seed { get { return seed_; } set { seed_ = value; rng = new System.Random(value); } }
         /// <summary>Max excluded, as the engine's integer Range.</summary>
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-        public static float value { get { return (float)rng.NextDouble(); } }
     }
 
     public static class Debug
@@ -38,14 +36,10 @@ namespace UnityEngine
         internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static int GetInt(string key, int defaultValue = 0) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, WP8Player }
@@ -99,7 +93,6 @@ namespace UnityEngine
         public static bool activityIndicatorOn { get; private set; }
         public static void StartActivityIndicator() { activityIndicatorOn = true; }
         public static void StopActivityIndicator() { activityIndicatorOn = false; }
-        public static void Vibrate() { }
     }
 
     public sealed class WWWForm
@@ -126,7 +119,6 @@ namespace UnityEngine
         public string error { get; private set; }
         public bool isDone { get { return true; } }
 
-        public WWW(string url) : this(url, (WWWForm)null) { }
         public WWW(string url, WWWForm form)
         {
             this.url = url;
