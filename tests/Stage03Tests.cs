@@ -19,6 +19,9 @@ public class StageThreeTests
             desk = EarlyRoom.Boxed("Desk", 320, 11, -2, 300, 260, typeof(tk2dSprite), typeof(scool.men3.Desk));
             ((BoxCollider)desk.collider).center = new Vector3(0, 120, 0);
         });
+        // No accelerometer events (a desktop): the desk stays and nothing throws.
+        Engine.Frame();
+        Assert.Empty(Engine.errors);
         Engine.Tilt(0.5f, 0, -0.8f);
         Engine.Seconds(1);
         Assert.Equal(320, desk.transform.position.x);

@@ -78,7 +78,11 @@ public class Stage16Tests
         Assert.True(puller.renderer.enabled);
         Assert.True(puller.Tap());
         Assert.True(cross.Tap());
-        foreach (var k in kugi) Assert.True(k.Tap());
+        Assert.True(kugi[0].Tap());
+        // The puller put down and taken up again: the pulled nail stays out.
+        Assert.True(puller.Tap() && puller.Tap());
+        Assert.False(kugi[0].Tap());
+        foreach (var k in kugi.Skip(1)) Assert.True(k.Tap());
         Assert.True(lower.Tap());
         Assert.True(upper.Tap());
         Assert.False(cross.Tap());

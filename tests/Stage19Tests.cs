@@ -64,6 +64,10 @@ public class Stage19Tests
         Assert.True(Engine.Tap(enter, "MouseDown"));
         Assert.Equal("KeyOpen", chain.door.audio.clip.name);
         Assert.False(chain.Opens());
+        // A frame with no accelerometer events leaves the door shut and throws nothing.
+        Engine.Tilt(0, 0, 0);
+        Assert.False(chain.Opens());
+        Assert.Empty(Engine.errors);
         Engine.Tilt(0, 0, 1);
         Assert.True(chain.Opens());
         Assert.Equal("DoorOpen", chain.door.audio.clip.name);

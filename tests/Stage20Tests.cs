@@ -69,15 +69,17 @@ public class StageTwentyTests
         s.Manager = mg; s.Ranp = ranp;
     }
 
-    // A finger held on the lamp for that many frames; lifted in one more frame (phase Ended) or not.
+    // A finger held on the lamp for that many frames; lifted in one more frame (phase Ended, its OnMouseUp before
+    // that frame's Update, as the engine sends mouse events) or not.
     void Hold(int frames, bool lift = false)
     {
         var at = simon.transform.position;
         Engine.SetTouches(Engine.Finger(0, at.x, at.y));
         True(Engine.Press(simon));
         Engine.Frames(frames);
-        if (lift) { Engine.SetTouches(Engine.Finger(0, at.x, at.y, TouchPhase.Ended)); Engine.Frame(); }
+        if (lift) Engine.SetTouches(Engine.Finger(0, at.x, at.y, TouchPhase.Ended));
         Engine.Release();
+        if (lift) Engine.Frame();
     }
 
     [Fact]

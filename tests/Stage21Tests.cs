@@ -58,10 +58,11 @@ public class StageTwentyOneTests
         True(Engine.Tap(machi, "MachiOnMouseDown"));
     }
 
-    // A finger lands on the last marker while the ones before stay down.
+    // A finger lands on the last marker while the ones before stay down, each on its marker's lower part (the hit
+    // area ends 60 below the top).
     void Touch(params tk2dSprite[] on)
     {
-        Engine.SetTouches(on.Select((s, i) => Engine.Finger(i, s.transform.position.x, s.transform.position.y,
+        Engine.SetTouches(on.Select((s, i) => Engine.Finger(i, s.transform.position.x, s.transform.position.y - 30,
             i == on.Length - 1 ? TouchPhase.Began : TouchPhase.Stationary)).ToArray());
         True(Engine.Drag(on.Last().gameObject, on.Last().transform.position, 1));
     }
@@ -78,6 +79,14 @@ public class StageTwentyOneTests
         True(Hit(m.ButtonSprite, mg, "Shutteropen"));
         Equal("failed", Heard(mg));
         False(m.Fire1.particleSystem.isPlaying);
+        // Lamp 3's single light does not carry over: lamps 1 and 2 right with lamp 3 unlit fail too.
+        Lamps(1, 2);
+        CapThenMatch();
+        Lamps(1, 2);
+        CapThenMatch();
+        Lamps(2);
+        True(Hit(m.ButtonSprite, mg, "Shutteropen"));
+        Equal("failed", Heard(mg));
         Lamps(1, 2, 3);
         CapThenMatch();
         Lamps(1, 2);
@@ -99,6 +108,10 @@ public class StageTwentyOneTests
         Equal("finger_switch_clear", m.Door_simon_upSprite.spriteName);
         True(chain.Opens());
         Contains(chain.Clear(), new[] { "AdFuture", "22men" });
+        // Released, the blue marker takes no touch made elsewhere.
+        Engine.SetTouches(Engine.Finger(0, 100, 100, TouchPhase.Began));
+        Engine.Frame();
+        False(m.Simon_blue_flg);
         Empty(Engine.errors);
     }
 }

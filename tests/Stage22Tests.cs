@@ -84,6 +84,14 @@ public class StageTwentyTwoTests
         Engine.Tilt(0, 0, -1);
         Engine.Frame();
         InRange(m.Circle.transform.position.x, 493, 560);
+        // Tilted down, the circle moves down alone, onto the paper.
+        var x = m.Circle.transform.position.x;
+        Engine.Tilt(0, -1, -1);
+        Engine.Frames(56);
+        Engine.Tilt(0, 0, -1);
+        Engine.Frame();
+        Equal(x, m.Circle.transform.position.x);
+        InRange(m.Circle.transform.position.y, 400, 480);
         True(Engine.Tap(paper));
         Equal(new Vector3(274, 120, -11), paper.transform.position);
         Empty(Engine.errors);

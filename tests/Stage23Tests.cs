@@ -87,6 +87,7 @@ public class StageTwentyThreeTests
         True(Hit(m.Beaker_roto_upSprite, mg, "Roka_start"));
         Engine.Seconds(4.2f);
         Equal("beaker_clearWater_s", m.Beaker_roto_sSprite.spriteName);
+        Null(GameObject.Find("Beaker"));
         True(Hit(m.Beaker_roto_upSprite, mg, "Roka_start"));
         Equal(new Vector3(368, 117, -11), roto.transform.position);
         True(Engine.Tap(roto, "Beaker_rotoOnMouseDown"));
@@ -95,6 +96,8 @@ public class StageTwentyThreeTests
         True(Hit(m.Spite_up_Sprite, mg, "Grow"));
         Equal("asagao_up", m.Spite_up_Sprite.spriteName);
         Equal("asagao_s", m.Spite_s_Sprite.spriteName);
+        Engine.Frame();
+        Null(GameObject.Find("Beaker_roto_s"));
         Empty(Engine.errors);
     }
 }

@@ -26,9 +26,8 @@ public class B1 : MonoBehaviour
 			
 			B1_move_cnt = B1_move_cnt + 45;
 			
-			// The rotation quaternion's z component is not an angle and is near zero here, so the
-			// angle comes in effect from the step total: position n sits at -45·n°.
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B1_move_cnt);
+			// The angle comes from the step total: position n sits at -45·n°.
+			transform.rotation = Quaternion.Euler(0f, 0f, -B1_move_cnt);
 		}
 		
 		// Eight steps bring the dial back to position 0, which is the same angle as 360°.

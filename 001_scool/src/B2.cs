@@ -26,7 +26,7 @@ public class B2 : MonoBehaviour
 			
 			B2_move_cnt = B2_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B2_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B2_move_cnt);
 		}
 		
 		if(B2_cnt == 8)

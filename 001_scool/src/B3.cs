@@ -26,7 +26,7 @@ public class B3 : MonoBehaviour
 			
 			B3_move_cnt = B3_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B3_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B3_move_cnt);
 		}
 		
 		if(B3_cnt == 8)

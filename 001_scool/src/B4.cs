@@ -26,7 +26,7 @@ public class B4 : MonoBehaviour
 			
 			B4_move_cnt = B4_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B4_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B4_move_cnt);
 		}
 		
 		if(B4_cnt == 8)

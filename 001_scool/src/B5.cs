@@ -26,7 +26,7 @@ public class B5 : MonoBehaviour
 			
 			B5_move_cnt = B5_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B5_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B5_move_cnt);
 		}
 		
 		if(B5_cnt == 8)

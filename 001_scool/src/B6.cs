@@ -26,7 +26,7 @@ public class B6 : MonoBehaviour
 			
 			B6_move_cnt = B6_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B6_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B6_move_cnt);
 		}
 		
 		if(B6_cnt == 8)

@@ -26,7 +26,7 @@ public class B7 : MonoBehaviour
 			
 			B7_move_cnt = B7_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B7_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B7_move_cnt);
 		}
 		
 		if(B7_cnt == 8)

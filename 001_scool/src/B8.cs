@@ -26,7 +26,7 @@ public class B8 : MonoBehaviour
 			
 			B8_move_cnt = B8_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B8_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B8_move_cnt);
 		}
 		
 		if(B8_cnt == 8)

@@ -26,7 +26,7 @@ public class B9 : MonoBehaviour
 			
 			B9_move_cnt = B9_move_cnt + 45;
 			
-			transform.rotation = Quaternion.Euler(0f, 0f, transform.rotation.z - B9_move_cnt);
+			transform.rotation = Quaternion.Euler(0f, 0f, -B9_move_cnt);
 		}
 		
 		if(B9_cnt == 8)

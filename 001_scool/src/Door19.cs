@@ -46,9 +46,9 @@ public class Door19 : MonoBehaviour {
 			//その場でタップしても扉のコライダーが反応しないように
 			collider.enabled = false;
 
-			// Reads only the first accelerometer event, so this assumes at least one event is
-			// present this frame. Z of 0.5 or more opens the door.
-			Force_z = Input.GetAccelerationEvent(0).acceleration.z;
+			// Reads the first accelerometer event of the frame; a frame without one keeps the last
+			// reading. Z of 0.5 or more opens the door.
+			if(Input.accelerationEventCount > 0) Force_z = Input.GetAccelerationEvent(0).acceleration.z;
 			if(Force_z >= 0.5f){
 			
 				//重ね合わせの通常画像を非表示にして

@@ -304,8 +304,9 @@ public class ItemMaster : MonoBehaviour {
 			audio.Play();	
 				
 				KeyLockUp.SetSprite("key_lock_up_02");
-				Paper_green_s.collider.enabled = true;
 				StartCoroutine(KeyLockMovewait2(() => {
+			// The paper takes clicks again only once the lock has opened.
+			Paper_green_s.collider.enabled = true;
 			Paper_green_s.transform.position = new Vector3(274 ,120 ,-11 );
 			Paper_green_s.transform.localScale	= new Vector3(0.5f,0.5f,-11);
 			KeyLockUp.transform.position =new Vector3(-1000,586,0);
@@ -365,7 +366,7 @@ public class ItemMaster : MonoBehaviour {
 		}else{
 			if(FocusStateFlg==false)
 			{
-			ItemFocus1.transform.position = new Vector3(273,114,-11);	
+			ItemFocus1.transform.position = new Vector3(273,114,-12);	
 			FocusStateFlg = true;
 				
 			}else{
@@ -383,7 +384,7 @@ public class ItemMaster : MonoBehaviour {
 			{
 				if(FocusStateFlg==false)
 				{
-			ItemFocus1.transform.position = new Vector3(273,114,-11);	
+			ItemFocus1.transform.position = new Vector3(273,114,-12);	
 			FocusStateFlg = true;
 			BigBg.transform.localPosition = new Vector3(316,540,-6);
 			BigBgBeaker.transform.position = new Vector3(-1000,540,-6);
@@ -408,7 +409,7 @@ public class ItemMaster : MonoBehaviour {
 		{
 			if(FocusStateFlg==false)
 			{
-			ItemFocus1.transform.position = new Vector3(273,114,-11);	
+			ItemFocus1.transform.position = new Vector3(273,114,-12);	
 			FocusStateFlg = true;
 			BigBg.transform.localPosition = new Vector3(316,540,-6);
 			BigBgBeaker.transform.position = new Vector3(-1000,540,-6);

@@ -24,7 +24,7 @@ public class Ranp : MonoBehaviour
 	void Update ()
 	{
 		if (ranpForce) {
-			myForce = Input.GetAccelerationEvent (0).acceleration.x * 5.0f;
+			if (Input.accelerationEventCount > 0) myForce = Input.GetAccelerationEvent (0).acceleration.x * 5.0f;
 			if (myForce < -3.0f) {
 				if (forceMoveCnt == 0) {
 					forceMoveCnt = 1;

@@ -21,15 +21,16 @@ public class SimonSet : MonoBehaviour
 	{
 	}
 	/// <summary>
-	/// Flg holds only while the press lasts; Update counts frames while a touch exists.
+	/// Flg holds from the press until Update sees the finger lift; Update counts frames while a
+	/// touch exists.
 	/// </summary>
 	void OnMouseDown()
 	{
 		Flg = true;
 	}
+	// The release comes before that frame's Update, so Update, on the Ended phase, clears Flg.
 	void OnMouseUp()
 	{
-		Flg = false;
 	}
 	// Update is called once per frame
 	void Update ()
@@ -69,6 +70,7 @@ public class SimonSet : MonoBehaviour
 			}
 			// Lifting the finger resets the counter and lamp, so the hold must be made in one go.
 			if(t1.phase == TouchPhase.Ended){
+			Flg = false;
 			cnt = 0;
 			soundFlg1 = false;
 			soundFlg2 = false;

@@ -39,12 +39,12 @@ public class Simon_blue : MonoBehaviour {
 		Touch_flg = true;
 	}
 	/// <summary>
-	/// Releasing resets the count and re-arms Touch_flg so the next touch can report again.
+	/// Releasing resets the count and clears Touch_flg, so only the next press can report again.
 	/// </summary>
 	void OnMouseUp()
 	{
 		T3_cnt = 0;
-		Touch_flg = true;
+		Touch_flg = false;
 		Manager.SendMessage("Blue_flg_off", T3_cnt);
 	}
 }

@@ -36,9 +36,9 @@ public class Switcth_Fit : MonoBehaviour {
     }
   }
   public IEnumerator Move(){
-    yield return new WaitForSeconds(0.5f);
-    // Disabled after the delay, so clicks made during the 0.5 s can each start another coroutine.
+    // Disabled before the delay, so clicks made during the 0.5 s start no other coroutine.
     collider.enabled=false;
+    yield return new WaitForSeconds(0.5f);
     audio.Play();
     Btn2Switch.transform.localScale = new Vector3(0.9f,0.9f,-14f);
     Btn2Switch.transform.position = new Vector3(322f,568f,-14f);

@@ -4,6 +4,8 @@ using UnityEngine;
 [Serializable]
 public class test : MonoBehaviour
 {
+	WebCamTexture webCamTexture;
+
 	public void  Start()
 	{
 		var webCamDevices = WebCamTexture.devices;
@@ -12,7 +14,7 @@ public class test : MonoBehaviour
 		{
 			// Requests 320x240 at 12 fps; the device may choose a different actual resolution and
 			// rate.
-			var webCamTexture = new WebCamTexture(320, 240, 12);
+			webCamTexture = new WebCamTexture(320, 240, 12);
 			webCamTexture.Play();
 		}
 		else
@@ -21,6 +23,12 @@ public class test : MonoBehaviour
 		}
 	}
 	
+	// The camera is released with this object, or with its scene.
+	void OnDestroy()
+	{
+		if (webCamTexture != null) webCamTexture.Stop();
+	}
+
 	public void  Main()
 	{
 	}

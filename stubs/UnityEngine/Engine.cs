@@ -219,6 +219,7 @@ namespace UnityEngine
 
         static void DestroyNow(GameObject go)
         {
+            Callback(go, "OnDestroy", null);
             go.destroyed = true;
             foreach (var c in go.components) c.destroyed = true;
             objects.Remove(go);

@@ -219,6 +219,7 @@ namespace UnityEngine
             isPlaying = true;
             played.Add(this);
         }
+        public void Stop() { isPlaying = false; }
     }
 
     public struct WebCamDevice

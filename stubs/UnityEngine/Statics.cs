@@ -84,8 +84,13 @@ namespace UnityEngine
         public static Touch[] touches = new Touch[0];
         public static int touchCount { get { return touches.Length; } }
         public static Touch GetTouch(int index) { return touches[index]; }
-        public static int accelerationEventCount { get { return 1; } }
-        public static AccelerationEvent GetAccelerationEvent(int index) { return new AccelerationEvent { acceleration = acceleration, deltaTime = Time.deltaTime }; }
+        /// <summary>One event a frame while the accelerometer reads a tilt; none while it reads zero, as on a desktop.</summary>
+        public static int accelerationEventCount { get { return acceleration == Vector3.zero ? 0 : 1; } }
+        public static AccelerationEvent GetAccelerationEvent(int index)
+        {
+            if (index >= accelerationEventCount) throw new IndexOutOfRangeException();
+            return new AccelerationEvent { acceleration = acceleration, deltaTime = Time.deltaTime };
+        }
     }
 
     public static class Handheld

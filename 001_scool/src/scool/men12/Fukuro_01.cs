@@ -22,12 +22,13 @@ namespace scool.men12{
 		
 		}
 		void OnMouseDown(){
+			// Disabled at the click, so clicks during the bounce start no other chain and the wall
+			// starts once.
+			collider.enabled=false;
 			audio.Play();
 			// Both tweens are chained so they play one after the other, 0.2 s and then 0.1 s.
 			GoTween tw = Go.to(this.transform,0.2f,new GoTweenConfig().position(new Vector3(transform.position.x,423f, -1f)));
 			GoTween tw2 = Go.to(this.transform,0.1f,new GoTweenConfig().position(new Vector3(transform.position.x,456f,-1f)).onComplete((c)=>{
-				// Disabled in the completion callback so the wall cannot start twice.
-				collider.enabled=false;
 				Manager.SendMessage("Wall_start");
 			}));
 			GoTweenChain chain = new GoTweenChain().append(tw).append(tw2);

@@ -56,13 +56,14 @@ public class Kuginuki : MonoBehaviour {
                     {
                         //フォーカスしてる状態にする
                         ItemFocus.transform.position = new Vector3(273.0f, 114f, -11f);
-                        // The focus flag and the four nail colliders change together, so nails
-                        // respond only while the item is held.
+                        // The focus flag and the nail colliders change together, so nails
+                        // respond only while the item is held. A pulled nail has begun to fade
+                        // out, so only the nails still fully shown turn back on.
                         FocusState = true;
-                        Kugi1Sprite.collider.enabled=true;
-                        Kugi2Sprite.collider.enabled=true;
-                        Kugi3Sprite.collider.enabled=true;
-                        Kugi4Sprite.collider.enabled=true;
+                        Kugi1Sprite.collider.enabled=Kugi1Sprite.color.a==1f;
+                        Kugi2Sprite.collider.enabled=Kugi2Sprite.color.a==1f;
+                        Kugi3Sprite.collider.enabled=Kugi3Sprite.color.a==1f;
+                        Kugi4Sprite.collider.enabled=Kugi4Sprite.color.a==1f;
                     }
                     //フォーカスしてる時は解除
                     else

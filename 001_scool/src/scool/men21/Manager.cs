@@ -152,8 +152,6 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 			{
 				if(rect2.Contains(Input.GetTouch(0).position))
 				{
-					Filed_se_flg2 = true;
-					
 					if(Filed_se_flg2 == true)
 					{
 						Juke_box.SendMessage("Batu");
@@ -195,8 +193,6 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 			{
 				if(rect3.Contains(Input.GetTouch(0).position))
 				{
-					Filed_se_flg3 = true;
-					
 					if(Filed_se_flg3 == true)
 					{
 						Juke_box.SendMessage("Batu");
@@ -208,8 +204,6 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 				{
 					if(rect3.Contains(Input.GetTouch(1).position))
 					{
-						Filed_se_flg3 = true;
-						
 						if(Filed_se_flg3 == true)
 						{
 							Juke_box.SendMessage("Batu");
@@ -362,8 +356,8 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 
 
 	/// <summary>
-	/// Success needs all three lamps at their exact counts. Any other state resets counts, flames
-	/// and colliders so the sequence starts over.
+	/// Success needs all three lamps at their exact counts. Any other state resets counts, clear
+	/// flags, flames and colliders so the sequence starts over.
 	/// </summary>
 	void Shutteropen()
 	{
@@ -389,6 +383,9 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 			Fire1_flg = false;
 			Fire2_flg = false;
 			Fire3_flg = false;
+			Fire1Clear_flg = false;
+			Fire2Clear_flg = false;
+			Fire3Clear_flg = false;
 			
 			Al_lamp1Sprite.collider.enabled = true;
 			Al_lamp2Sprite.collider.enabled = true;
@@ -452,9 +449,8 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 		int height1 = top1 - bottom1;
 		
 		
-		// The rect's y is set from the top edge with a positive height, so it reaches above that
-		// edge.
-		rect1 = new Rect(left1,top1,width1,height1);
+		// The rect starts at the bottom edge and reaches up to the lowered top.
+		rect1 = new Rect(left1,bottom1,width1,height1);
 		
 		
 		
@@ -469,7 +465,7 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 		int height2 = top2 - bottom2;
 		
 		
-		rect2 = new Rect(left2,top2,width2,height2);
+		rect2 = new Rect(left2,bottom2,width2,height2);
 		
 		
 		
@@ -484,7 +480,7 @@ namespace scool.men21{public class Manager : MonoBehaviour {
 		int height3 = top3 - bottom3;
 		
 		
-		rect3 = new Rect(left3,top3,width3,height3);
+		rect3 = new Rect(left3,bottom3,width3,height3);
 		
 		
 		

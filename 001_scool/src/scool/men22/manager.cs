@@ -40,10 +40,13 @@ public class Manager : MonoBehaviour
 
 		if(Circle_move_flg)
 		{
-			// Reads only the first acceleration event of the frame; this throws if the frame has
-			// no events.
-			Force_x = Input.GetAccelerationEvent(0).acceleration.x;
-			Force_y = Input.GetAccelerationEvent(0).acceleration.y;
+			// Reads the first acceleration event of the frame; a frame without one keeps the last
+			// reading.
+			if(Input.accelerationEventCount > 0)
+			{
+				Force_x = Input.GetAccelerationEvent(0).acceleration.x;
+				Force_y = Input.GetAccelerationEvent(0).acceleration.y;
+			}
 			
 			// The thresholds differ per direction: 0.4 for both x directions, 0.2 for tilting up
 			// and 0.6 for tilting down.
@@ -106,7 +109,7 @@ public class Manager : MonoBehaviour
 					y_move --;
 					y_move = y_move / 1.20f;
 					
-					Circle.transform.position = new Vector3(Circle.transform.position.x + x_move,Circle.transform.position.y + y_move,0);
+					Circle.transform.position = new Vector3(Circle.transform.position.x,Circle.transform.position.y + y_move,0);
 				}
 				
 				else if(Circle.transform.position.y <= 240f)
@@ -117,9 +120,9 @@ public class Manager : MonoBehaviour
 
 			if(!Q_paper_get_flg)
 			{
-				// && binds tighter than ||, so the paper is clickable when the circle is in either
-				// the x band 493–560 or the y band 400–480, not only where they overlap.
-				if(Circle.transform.position.x >= 493 && Circle.transform.position.x <= 560 || Circle.transform.position.y <= 480 && Circle.transform.position.y >= 400)
+				// The paper is clickable only where the x band 493–560 and the y band 400–480
+				// overlap.
+				if(Circle.transform.position.x >= 493 && Circle.transform.position.x <= 560 && Circle.transform.position.y <= 480 && Circle.transform.position.y >= 400)
 				{
 					Q_paper_s.collider.enabled = true;
 				}
@@ -266,7 +269,8 @@ public class Manager : MonoBehaviour
 	void Q_paper_up_off()
 	{
 		Q_paper_upSprite.transform.position = new Vector3(-3860.294f, 411.0455f, -9); 
-		Circle_move_flg = true;
+		// Movement resumes only while the projector's light is on.
+		Circle_move_flg = LightSprite.renderer.enabled;
 	}
 
 	void Switch_up_on()

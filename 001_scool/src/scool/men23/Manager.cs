@@ -58,7 +58,7 @@ namespace scool.men23
                 Hundlemove_cnt += 50;
                 audio.clip = Hundle_se;
                 audio.Play();
-                HundleSprite.transform.rotation = Quaternion.Euler(0, 0, HundleSprite.transform.rotation.z - Hundlemove_cnt);
+                HundleSprite.transform.rotation = Quaternion.Euler(0, 0, -Hundlemove_cnt);
 
             }
             // Runs on the same call that brings the count to 6, so the water starts on the sixth
@@ -113,6 +113,8 @@ namespace scool.men23
                 Beaker_dirtywaterSprite.renderer.enabled = true;
                 audio.clip = Roka_se;
                 audio.Play();
+                // Cleared at the start, so a second call during the fades starts no second chain.
+                Roka_flg = false;
                 // Steps are nested so each fade starts only after the one before it ends.
                 StartCoroutine(GoAlpha255_Drip_waterSprite(1, () =>
                 {
@@ -129,10 +131,9 @@ namespace scool.men23
                             Beaker_sSprite.collider.enabled = false;
                             // The dirty-water beaker and its focus marker are destroyed once the
                             // clear water appears.
-                            Destroy(Beaker_sSprite);
+                            Destroy(Beaker_sSprite.gameObject);
                             Destroy(ItemFocus);
                             Beaker_roto_sSprite.SetSprite("beaker_clearWater_s");
-                            Roka_flg = false;
                             Clearwater_get_flg = true;
                         }));
                     }));
@@ -194,7 +195,7 @@ namespace scool.men23
                 Spite_up_Sprite.SetSprite("asagao_up");
                 Spite_s_Sprite.SetSprite("asagao_s");
 
-                Destroy(Beaker_roto_sSprite);
+                Destroy(Beaker_roto_sSprite.gameObject);
                 Destroy(ItemFocus2);
                 Plant_flg = false;
 
@@ -362,7 +363,7 @@ namespace scool.men23
         }
 
         /// <summary>
-        /// Alpha is sec - aTime; with sec 0.5 it falls from 0.5 to 0.
+        /// Alpha falls from 1 to 0.
         /// </summary>
         public IEnumerator GoAlpha0_Drip_dirtywaterSprite(float sec, System.Action cb)
         {
@@ -370,7 +371,7 @@ namespace scool.men23
             while (aTime < sec)
             {
                 aTime += Time.deltaTime / 2;
-                Drip_dirtywaterSprite.color = new Color(Drip_dirtywaterSprite.color.r, Drip_dirtywaterSprite.color.g, Drip_dirtywaterSprite.color.b, sec - aTime);
+                Drip_dirtywaterSprite.color = new Color(Drip_dirtywaterSprite.color.r, Drip_dirtywaterSprite.color.g, Drip_dirtywaterSprite.color.b, 1 - aTime / sec);
 
                 yield return 0;
             }
@@ -417,7 +418,7 @@ namespace scool.men23
             while (aTime < sec)
             {
                 aTime += Time.deltaTime / 2;
-                DripwaterSprite.color = new Color(DripwaterSprite.color.r, DripwaterSprite.color.g, DripwaterSprite.color.b, sec - aTime);
+                DripwaterSprite.color = new Color(DripwaterSprite.color.r, DripwaterSprite.color.g, DripwaterSprite.color.b, 1 - aTime / sec);
 
                 yield return 0;
             }
@@ -430,7 +431,7 @@ namespace scool.men23
             while (aTime < sec)
             {
                 aTime += Time.deltaTime / 2;
-                Beaker_roto_upSprite.color = new Color(Beaker_roto_upSprite.color.r, Beaker_roto_upSprite.color.g, Beaker_roto_upSprite.color.b, sec - aTime);
+                Beaker_roto_upSprite.color = new Color(Beaker_roto_upSprite.color.r, Beaker_roto_upSprite.color.g, Beaker_roto_upSprite.color.b, 1 - aTime / sec);
 
                 yield return 0;
             }

@@ -14,8 +14,8 @@ namespace scool.men3
 		void Update ()
 		{
 			// The factor is 5 and the limit is 3, so the desk moves only when the tilt on x is
-			// above 0.6 either way.
-			myForce = Input.GetAccelerationEvent (0).acceleration.x * 5.0f;
+			// above 0.6 either way. A frame without an accelerometer event keeps the last reading.
+			if (Input.accelerationEventCount > 0) myForce = Input.GetAccelerationEvent (0).acceleration.x * 5.0f;
 			myPosition = transform.localPosition.x;
 			float deskMove = myForce + myPosition;
 			if (myForce > 3.0f || myForce < -3.0f) {

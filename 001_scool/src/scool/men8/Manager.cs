@@ -221,7 +221,7 @@ namespace scool.men8
                     sprite.color.r,
                     sprite.color.g,
                     sprite.color.b,
-                    (sec - aTime) // alpha値は 1 -> 0
+                    (1 - aTime / sec) // alpha値は 1 -> 0
                 );
                 yield return 0;
             }
