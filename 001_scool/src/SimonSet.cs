@@ -28,10 +28,6 @@ public class SimonSet : MonoBehaviour
 	{
 		Flg = true;
 	}
-	// The release comes before that frame's Update, so Update, on the Ended phase, clears Flg.
-	void OnMouseUp()
-	{
-	}
 	// Update is called once per frame
 	void Update ()
 	{
@@ -69,6 +65,7 @@ public class SimonSet : MonoBehaviour
 				}
 			}
 			// Lifting the finger resets the counter and lamp, so the hold must be made in one go.
+			// Flg is cleared here, not on the release, which comes before this frame's Update.
 			if(t1.phase == TouchPhase.Ended){
 			Flg = false;
 			cnt = 0;
