@@ -48,10 +48,10 @@ public class MoreBtn : MonoBehaviour
             AdsImobile.SendMessage("Disp");
         } else if(HintViewstat == false) {
 		// When not open, the Android plugin's show is called with the current activity.
-		AndroidJavaClass unityPlayer = new AndroidJavaClass("jp.basicinc.gamefeat.android.sdk.controller.GameFeatAppController");
-		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-	    AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		unityPlayer.CallStatic("show",activity);
+		AndroidJavaClass gameFeatAppController = new AndroidJavaClass("jp.basicinc.gamefeat.android.sdk.controller.GameFeatAppController");
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+	    AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		gameFeatAppController.CallStatic("show",activity);
 		}
     }
 

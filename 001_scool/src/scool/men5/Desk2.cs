@@ -9,7 +9,7 @@ namespace scool.men5
 			private Vector3 downPos;
 			private Vector3 curPosition;
 			int num;
-			float DeskY;
+			float DeskZ;
 			
 			void Start ()
 			{
@@ -39,13 +39,13 @@ namespace scool.men5
 			void OnMouseDrag(){
 				num++;
 				// This desk's z is -3, which keeps the desks drawn in a fixed order.
-				DeskY = -3f;
+				DeskZ = -3f;
 				screenSpace = Camera.main.WorldToScreenPoint (transform.position);
-				downPos = new Vector3 (Input.mousePosition.x, transform.localPosition.y, DeskY);
+				downPos = new Vector3 (Input.mousePosition.x, transform.localPosition.y, DeskZ);
 				curPosition = Camera.main.ScreenToWorldPoint (downPos);
 				transform.position = curPosition;
 				// Only x follows the finger; y stays where it was.
-				transform.position = new Vector3 (curPosition.x, downPos.y, DeskY);
+				transform.position = new Vector3 (curPosition.x, downPos.y, DeskZ);
 				if (num == 1) {
 					audio.Play ();
 					

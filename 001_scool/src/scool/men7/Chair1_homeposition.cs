@@ -21,11 +21,11 @@ public class Chair1_homeposition : MonoBehaviour {
 /// <summary>
 /// Only Chair1 through Chair4 tags snap and count; other colliders are ignored.
 /// </summary>
-void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
+void OnCollisionEnter(Collision collision) {//衝突した時の処理
  
 		if(Chair1_flg)
 		{
-			if(Chair1.gameObject.tag == "Chair1") {
+			if(collision.gameObject.tag == "Chair1") {
                // Sent to this same object, so its chair script must have NoDrag.
                SendMessage("NoDrag");//ドラックを解除する
                // Slot x values 62, 224, 393 and 559 pick the seat by the tag of whatever was hit.
@@ -36,7 +36,7 @@ void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
 				Debug.Log (Chair1Sprite.transform.position);//デバック
 				Chair1_flg = false;//衝突処理以上終了したので衝突フラグを停止
         	}
-				if(Chair1.gameObject.tag == "Chair2") {
+				if(collision.gameObject.tag == "Chair2") {
                SendMessage("NoDrag");
                Chair1Sprite.transform.position = new Vector3(224.394f,321.8472f,-2);
 				Chair1Sprite.collider.enabled = false; 
@@ -44,7 +44,7 @@ void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
 				Debug.Log (Chair1Sprite.transform.position);
 				Chair1_flg = false;
         	}
-				if(Chair1.gameObject.tag == "Chair3") {
+				if(collision.gameObject.tag == "Chair3") {
                SendMessage("NoDrag");
                Chair1Sprite.transform.position = new Vector3(393.0193f,321.8472f,-2);
                Chair1Sprite.collider.enabled = false; 
@@ -52,7 +52,7 @@ void OnCollisionEnter(Collision Chair1) {//衝突した時の処理
 				Debug.Log (Chair1Sprite.transform.position);
 				Chair1_flg = false;
         	}
-				if(Chair1.gameObject.tag == "Chair4") {
+				if(collision.gameObject.tag == "Chair4") {
                SendMessage("NoDrag");
                Chair1Sprite.transform.position = new Vector3(559.5309f,321.8472f,-2);
                Chair1Sprite.collider.enabled = false; 

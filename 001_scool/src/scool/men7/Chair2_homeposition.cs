@@ -21,11 +21,11 @@ public class Chair2_homeposition : MonoBehaviour {
 /// <summary>
 /// Any of the four seat tags snaps this chair into that seat's slot.
 /// </summary>
-void OnCollisionEnter(Collision Chair2) {
+void OnCollisionEnter(Collision collision) {
  
 		if(Chair2_flg)
 		{
-			if(Chair2.gameObject.tag == "Chair1") {
+			if(collision.gameObject.tag == "Chair1") {
                // Sent to this object, so the Chair2 script beside it stops dragging.
                SendMessage("NoDrag");
                Chair2Sprite.transform.position = new Vector3(62.07941f,321.8472f,-2);
@@ -36,7 +36,7 @@ void OnCollisionEnter(Collision Chair2) {
 				Debug.Log (Chair2Sprite.transform.position);
 				Chair2_flg = false;
         	}
-				if(Chair2.gameObject.tag == "Chair2") {
+				if(collision.gameObject.tag == "Chair2") {
                SendMessage("NoDrag");
                Chair2Sprite.transform.position = new Vector3(224.394f,321.8472f,-2);
 				Chair2Sprite.collider.enabled = false; 
@@ -44,7 +44,7 @@ void OnCollisionEnter(Collision Chair2) {
 				Debug.Log (Chair2Sprite.transform.position);
 				Chair2_flg = false;
         	}
-				if(Chair2.gameObject.tag == "Chair3") {
+				if(collision.gameObject.tag == "Chair3") {
                SendMessage("NoDrag");
                Chair2Sprite.transform.position = new Vector3(393.0193f,321.8472f,-2);
                Chair2Sprite.collider.enabled = false; 
@@ -52,7 +52,7 @@ void OnCollisionEnter(Collision Chair2) {
 				Debug.Log (Chair2Sprite.transform.position);
 				Chair2_flg = false;
         	}
-				if(Chair2.gameObject.tag == "Chair4") {
+				if(collision.gameObject.tag == "Chair4") {
                SendMessage("NoDrag");
                Chair2Sprite.transform.position = new Vector3(559.5309f,321.8472f,-2);
                Chair2Sprite.collider.enabled = false; 

@@ -21,11 +21,11 @@ public class Chair4_homeposition : MonoBehaviour {
 /// <summary>
 /// Any of the four seat tags snaps this chair into that seat's slot.
 /// </summary>
-void OnCollisionEnter(Collision Chair4) {
+void OnCollisionEnter(Collision collision) {
  
 		if(Chair4_flg)
 		{
-			if(Chair4.gameObject.tag == "Chair1") {
+			if(collision.gameObject.tag == "Chair1") {
                // Sent to this object, so the Chair4 script beside it stops dragging.
                SendMessage("NoDrag");
                Chair4Sprite.transform.position = new Vector3(62.07941f,321.8472f,-2);
@@ -36,7 +36,7 @@ void OnCollisionEnter(Collision Chair4) {
 				Debug.Log (Chair4Sprite.transform.position);
 				Chair4_flg = false;
         	}
-				if(Chair4.gameObject.tag == "Chair2") {
+				if(collision.gameObject.tag == "Chair2") {
                SendMessage("NoDrag");
                Chair4Sprite.transform.position = new Vector3(224.394f,321.8472f,-2);
 				Chair4Sprite.collider.enabled = false; 
@@ -44,7 +44,7 @@ void OnCollisionEnter(Collision Chair4) {
 				Debug.Log (Chair4Sprite.transform.position);
 				Chair4_flg = false;
         	}
-				if(Chair4.gameObject.tag == "Chair3") {
+				if(collision.gameObject.tag == "Chair3") {
                SendMessage("NoDrag");
                Chair4Sprite.transform.position = new Vector3(393.0193f,321.8472f,-2);
                Chair4Sprite.collider.enabled = false; 
@@ -52,7 +52,7 @@ void OnCollisionEnter(Collision Chair4) {
 				Debug.Log (Chair4Sprite.transform.position);
 				Chair4_flg = false;
         	}
-				if(Chair4.gameObject.tag == "Chair4") {
+				if(collision.gameObject.tag == "Chair4") {
                SendMessage("NoDrag");
                Chair4Sprite.transform.position = new Vector3(559.5309f,321.8472f,-2);
                Chair4Sprite.collider.enabled = false; 
