@@ -51,8 +51,7 @@ public class AdWebViewHint1 : MonoBehaviour
 			
 			UrlHint = "http://hints.example/miniroom2/hint.php?os=Android&stage=" + men_name;
 			
-			GameObject newGameObj = new GameObject ("webViewObjectHint1");
-			webViewObjectHint1 = newGameObj.AddComponent<WebViewObject> ();
+			webViewObjectHint1 = new GameObject ("webViewObjectHint1").AddComponent<WebViewObject> ();
 			
 			webViewObjectHint1.Init ((msg) => {
 				Debug.Log (string.Format ("CallFromJS[{0}]", msg));

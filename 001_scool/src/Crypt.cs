@@ -53,7 +53,6 @@ class Crypt : MonoBehaviour
 	public static string Encrypt(
 		string prm_text_to_encrypt)
 	{			
-		string Key = prm_text_to_encrypt;
 		#region Original Code
 		//RijndaelManaged 暗号オブジェクト生成
 		RijndaelManaged rijndaelManaged =	new RijndaelManaged();
@@ -79,7 +78,7 @@ class Crypt : MonoBehaviour
 		//ストリームを暗と化モードで開く
 		CryptoStream	encStream	=	new CryptoStream(stream, enc, CryptoStreamMode.Write);
 				
-		inStrByte	=	Encoding.UTF8.GetBytes(Key);
+		inStrByte	=	Encoding.UTF8.GetBytes(prm_text_to_encrypt);
 		
 		encStream.Write(inStrByte,0,inStrByte.Length);	//暗号化
 		encStream.FlushFinalBlock();                    //暗号化
@@ -94,7 +93,6 @@ class Crypt : MonoBehaviour
 	public static string Decrypt(
 		string prm_text_to_decrypt)
 	{
-		string strKey = prm_text_to_decrypt;
 		#region Original Code
 		RijndaelManaged rijndaelManaged =	new RijndaelManaged();
 		rijndaelManaged.Padding		=	PaddingMode.Zeros;
@@ -112,7 +110,7 @@ class Crypt : MonoBehaviour
 
 		//共通鍵と初期化ベクトルを利用して暗と化オブジェクトを作成
 		ICryptoTransform	enc	=	rijndaelManaged.CreateDecryptor(keyByte, keyIv);
-		inStrByte	=	Convert.FromBase64String(strKey);	//Aを暗号化した文字列をByte配列に変換
+		inStrByte	=	Convert.FromBase64String(prm_text_to_decrypt);	//Aを暗号化した文字列をByte配列に変換
 
 		byte[] outStrCode	=	new byte[inStrByte.Length];
 		
