@@ -26,7 +26,7 @@ namespace scool.men1
 		}
 
 		/// <summary>
-		/// Only logs "Clear"; no shown code in this class calls it.
+		/// Only logs "Clear"; nothing in this class calls it.
 		/// </summary>
 		private void aiueo()
 		{

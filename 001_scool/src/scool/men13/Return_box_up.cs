@@ -181,7 +181,7 @@ public IEnumerator GoAlpha255(tk2dSprite sprite, float sec, Action cb) {
 }
 
      /// <summary>
-     /// Nothing in the shown code starts this 100 s wait.
+     /// Nothing starts this 100 s wait.
      /// </summary>
      IEnumerator Wait()
 	{
